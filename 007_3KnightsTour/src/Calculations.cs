@@ -5,6 +5,8 @@ namespace _3_KnightsTour
 {
     public partial class Calculations
     {
+        private static Random random = new Random();
+
         /// <summary>
         /// Makes 992 attempts in total and keeps every non-null result. Identical tours are not
         /// removed.
@@ -51,7 +53,8 @@ namespace _3_KnightsTour
                 List<(int, int)> availableCandidates = new List<(int, int)>();
                 (int, int) currentPosition = currentKnight.Position;
 
-                foreach ((int, int) candidate in candidates)
+                // A copy, since a chosen move is removed from the knight's list inside the loop.
+                foreach ((int, int) candidate in candidates.ToList())
                 {
                     // Checked on every step because currentKnight changes inside the loop once a
                     // move is made.

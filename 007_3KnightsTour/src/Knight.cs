@@ -23,6 +23,27 @@ namespace _3_KnightsTour
             (-1, -2),
         };
 
+        /// <summary>
+        /// The first knight of a walk: on square (x, y), with every movement still to try.
+        /// </summary>
+        public Knight(int x, int y, int boardSize)
+        {
+            Position = (x, y);
+            UnvisitedPositions = new List<(int X, int Y)>(Movements);
+            BoardSize = boardSize;
+        }
+
+        /// <summary>
+        /// The knight one move on from previousPosition, with its own copy of the movements to try.
+        /// </summary>
+        public Knight(Knight previousPosition, (int X, int Y) direction, List<(int X, int Y)> movements, int boardSize)
+        {
+            PreviousPosition = previousPosition;
+            Position = (previousPosition.Position.X + direction.X, previousPosition.Position.Y + direction.Y);
+            UnvisitedPositions = new List<(int X, int Y)>(movements);
+            BoardSize = boardSize;
+        }
+
         public bool CanMove((int X, int Y) direction)
         {
             return CanMove(Position.X + direction.X, Position.Y + direction.Y);
