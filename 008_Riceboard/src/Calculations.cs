@@ -22,28 +22,22 @@ namespace Riceboard
             UInt128 count = 0;
 
             for (int i = 0; i < width; i++)
-                count += GetCount(i, 0, width);
-
-            // Starts at row 1 so the corner square (width - 1, 0), already added by the first
-            // loop, is counted once.
-            for (int i = 1; i < height; i++)
-                count += GetCount(width - 1, i, width);
+                for (int j = 0; j < height; j++)
+                    count += GetCount(i, j, width);
 
             return count;
         }
 
-        // Get amount of ways of placing the rice on the board
+        // Get amount of rice on a square: twice that on the square before it, row by row
         public static UInt128 GetCount(int x, int y, int width)
         {
             // Every recursion path ends here.
             if (x == 0 && y == 0)
                 return 1;
             else if (x == 0)
-                return GetCount(width - 1, y - 1, width);
-            else if(y == 0)
-                return GetCount(x - 1, width - 1, width);
+                return 2 * GetCount(width - 1, y - 1, width);
             else
-                return GetCount(x - 1, y - 1, width) + GetCount(x, y - 1, width);
+                return 2 * GetCount(x - 1, y, width);
         }
     }
 }
