@@ -32,10 +32,10 @@ namespace _8_HeWhoFoldsHoldsTheMoon
 
         public static (double width, double length) CalculateSize(int count, (double width, double length) size)
         {
-            // Each fold halves both sides, so count 2 gives 0.25.
-            double factor = Math.Pow(2, -count);
+            // Each fold halves one side in turn, the length first, so count 3 gives length / 4 and width / 2.
+            double factor = Math.Pow(2, -(count / 2));
 
-            return (size.width * factor, size.length * factor);
+            return (size.width * factor, size.length * Math.Pow(2, -(count - count / 2)));
         }
     }
 }

@@ -13,12 +13,13 @@ namespace _8_HeWhoFoldsHoldsTheMoon
             double width = size.width;
             double height = size.height;
 
-            // An odd count doubles width once and steps down by one. An even count doubles height
-            // per two steps. So 3 gives width×2, then height×2.
+            // An odd count doubles width once and steps down by one. An even count doubles width
+            // and height per two steps. So 3 gives width×2, then width×2 and height×2.
             while (count > 0)
             {
                 if (int.IsEvenInteger(count))
                 {
+                    width *= 2;
                     height *= 2;
                     count -= 2;
                 } else
