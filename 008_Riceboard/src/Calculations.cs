@@ -5,7 +5,7 @@ namespace Riceboard
 {
     class Calculations
     {
-        public static UInt128 GetCount(int pos)
+        public static BigInteger GetCount(int pos)
         {
             if (pos == 0)
                 return 1;
@@ -17,9 +17,9 @@ namespace Riceboard
             return GetCount(x, y, 8);
         }
 
-        public static UInt128 GetCount(int width = 8, int height = 8)
+        public static BigInteger GetCount(int width = 8, int height = 8)
         {
-            UInt128 count = 0;
+            BigInteger count = 0;
 
             for (int i = 0; i < width; i++)
                 for (int j = 0; j < height; j++)
@@ -29,7 +29,7 @@ namespace Riceboard
         }
 
         // Get amount of rice on a square: twice that on the square before it, row by row
-        public static UInt128 GetCount(int x, int y, int width)
+        public static BigInteger GetCount(int x, int y, int width)
         {
             // Every recursion path ends here.
             if (x == 0 && y == 0)

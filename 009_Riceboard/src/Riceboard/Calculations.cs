@@ -3,8 +3,7 @@ using System.Numerics;
 namespace Riceboard;
 
 /// <summary>
-/// Counts are returned as UInt128, which holds up to 2^128 - 1, enough for a standard board's 2^64
-/// - 1 total.
+/// Counts are returned as BigInteger, so boards of 128 squares or more are counted too.
 /// </summary>
 internal class Calculations
 {
@@ -17,8 +16,8 @@ internal class Calculations
     /// This is useful if you want to find out how many rice grains is in a specific position, rather than the amount of rice grains on a board.
     /// </param>
     /// <returns>Rice Grain Count</returns>
-    public static UInt128 GetCount(int pos)
-        => (UInt128)BigInteger.Pow(2, pos);
+    public static BigInteger GetCount(int pos)
+        => BigInteger.Pow(2, pos);
     /// <summary>
     /// Calculates how many grains of rice is on a chessboard.
     /// <para>This method returns 2<sup><paramref name="width"/> * <paramref name="height"/></sup> - 1.<br/></para>
@@ -26,7 +25,7 @@ internal class Calculations
     /// <param name="width">The chessboard's width.</param>
     /// <param name="height">The chessboard's height.</param>
     /// <returns>Rice Grain Count</returns>
-    public static UInt128 GetCount(int width = 8, int height = 8)
+    public static BigInteger GetCount(int width = 8, int height = 8)
         => GetCount(width * height) - 1;
     /// <summary>
     /// Calculates how many grains of rice is in a position on a chessboard.
@@ -35,6 +34,6 @@ internal class Calculations
     /// <param name="y">The y-axis position on a chess board.</param>
     /// <param name="width">The chess board's width.</param>
     /// <returns>Rice Grain Count</returns>
-    public static UInt128 GetCount(int x, int y, int width)
+    public static BigInteger GetCount(int x, int y, int width)
         => GetCount(x + y * width);
 }
