@@ -34,7 +34,7 @@ class Program
                     boardWidth = GetValidInput("Please input your desired chessboard width: ");
 
                 // If the X position doesn't fit on the chessboard, remove the board's width and start getting numbers for the position row by row.
-                while (posX > boardWidth)
+                while (boardWidth > 0 && posX > boardWidth)
                 {
                     // Each pass wraps one full row, so X = 10 on width 8 becomes X = 2 on the next
                     // Y.
