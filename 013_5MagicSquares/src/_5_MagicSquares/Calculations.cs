@@ -3,26 +3,26 @@ namespace _5_MagicSquares {
         public static int[,] GenerateMatrix_Middle(int size)
         {
             int[,] matrix = new int[size, size];
-            int curr = size / 2;
+            int col = size / 2;
             // Starting at the middle column of the last row; with size 5 that is (2, 4).
-            int next = size - 1;
+            int row = size - 1;
             int num = 1;
 
             // Loop ends only when no cell is 0, so it relies on every placed number being non-zero
             // and on each step landing on an empty cell.
             while (!CheckFullness(matrix))
             {
-                matrix[curr, next] = num++;
+                matrix[col, row] = num++;
 
-                (int X, int Y) tpl = GetNextPos(size, (curr, next), (1, 1));
+                (int X, int Y) tpl = GetNextPos(size, (col, row), (1, 1));
                 // Diagonal target already filled: move one row up from the current cell instead,
                 // e.g. from (2, 4) after 5 steps.
                 if (matrix[tpl.X, tpl.Y] != 0)
                 {
-                    tpl = GetNextPos(size, (curr, next), (0, -1));
+                    tpl = GetNextPos(size, (col, row), (0, -1));
                 }
-                curr = tpl.X;
-                next = tpl.Y;
+                col = tpl.X;
+                row = tpl.Y;
             }
             return matrix;
         }
