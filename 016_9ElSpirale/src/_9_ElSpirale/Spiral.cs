@@ -12,7 +12,7 @@ namespace _9_ElSpirale
         public char[,] Visualization;
         public Spiral(int count, char primeChar, char nonPrimeChar, char emptyChar)
         {
-            int c = 0;
+            int primes = 0;
             int currentDirection = 0;
             (int, int)[] directions = new (int, int)[] { (1, 0), (0, 1), (-1, 0), (0, -1) };
 
@@ -27,7 +27,7 @@ namespace _9_ElSpirale
             int yMax = 0;
             int yMin = 0;
             // Stops right after the count-th prime is placed, so the last cell is always a prime.
-            while (c < count)
+            while (primes < count)
             {
                 Position nextPosition = new(x, y, i++);
                 positions.Add(nextPosition);
@@ -54,7 +54,7 @@ namespace _9_ElSpirale
                 x += directions[currentDirection].Item1;
                 y += directions[currentDirection].Item2;
                 if (nextPosition.IsPrime)
-                    c++;
+                    primes++;
             }
 
             int xCount = xMax - xMin + 1;
